@@ -19,7 +19,7 @@ public class Mixture : MonoBehaviour {
 	void Start () {
 		
 		// Shows a banner ad at position value 4 of the ad helper's position enum.
-		TeldetixAli.ShowAddBanner ((TeldetixAli.TeldetixAdPostion)4);
+		DorbeVan.ShowAddBanner ((DorbeVan.TeldetixAdPostion)4);
 	
 		// Only the first hint and the backward button start active. Every other step is unlocked
 		// from within the chain.
