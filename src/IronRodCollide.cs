@@ -126,7 +126,7 @@ public class IronRodCollide : MonoBehaviour
                 GameObject.Find("Outstanding").GetComponent<AudioSource>().Play();
                 other.gameObject.GetComponent<BoxCollider>().enabled = false;
                 other.gameObject.GetComponent<SpriteRenderer>().enabled = false;
-                GameObject.Find("rod4").GetComponent<SpriteRenderer>().enabled = true;
+                GameObject.Find("rod5").GetComponent<SpriteRenderer>().enabled = true;
             }
             // This passes only after all five rod branches have run. Each rod's collider is
             // disabled on its first hit, so no rod counts twice.
