@@ -96,9 +96,7 @@ public class weldingmachine : MonoBehaviour {
 			if (other.gameObject.transform.name=="col3")
 			{
 				GameObject.Find("windi-3").GetComponent<SpriteRenderer>().enabled=false;
-				// This step turns the hint's Animator on instead of off, while only its sprite is
-				// hidden.
-				GameObject.Find("windi-3").GetComponent<Animator>().enabled=true;
+				GameObject.Find("windi-3").GetComponent<Animator>().enabled=false;
 			
 				iTween.MoveTo (GameObject.Find("weldmachine"), iTween.Hash("x", 4.34f,"y", 0.090f , "easetype", iTween.EaseType.linear,"time",0.1f,"islocal",true));
 
