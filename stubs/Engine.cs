@@ -32,8 +32,10 @@ namespace UnityEngine
         public static void Load(int index) => pendingLoad = index;
 
         /// <summary>The active object of that name, else an inactive one, else null: no placeholder.</summary>
-        public static GameObject Named(string name) =>
-            Objects.Find(o => o.name == name && o.activeInHierarchy) ?? Objects.Find(o => o.name == name);
+        public static GameObject Named(string name) => Active(name) ?? Objects.Find(o => o.name == name);
+
+        /// <summary>The first object of that name that is active in hierarchy.</summary>
+        internal static GameObject Active(string name) => Objects.Find(o => o.name == name && o.activeInHierarchy);
 
         public static void Frame()
         {
@@ -137,7 +139,7 @@ namespace UnityEngine
         /// <summary>OnMouseDown to the active object of that name, where it has an enabled collider.</summary>
         public static bool Press(string name)
         {
-            var go = Objects.Find(o => o.name == name && o.activeInHierarchy);
+            var go = Active(name);
             if (go == null || !Array.Exists(go.GetComponents<Collider>(), c => c.enabled)) return false;
             pressed = go;
             Tell(go, "OnMouseDown");
@@ -156,7 +158,7 @@ namespace UnityEngine
         /// <summary>Press, the pointer moves onto the target's world position, OnMouseDrag, a frame, release.</summary>
         public static bool Drag(string name, string target)
         {
-            var onto = Objects.Find(o => o.name == target && o.activeInHierarchy);
+            var onto = Active(target);
             if (onto == null || !Press(name)) return false;
             Pointer = onto.transform.position;
             Tell(pressed, "OnMouseDrag");

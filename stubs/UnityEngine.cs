@@ -78,9 +78,7 @@ namespace UnityEngine
         /// </summary>
         public static GameObject Find(string name)
         {
-            var named = Engine.Objects.FindAll(o => o.name == name);
-            if (named.Count == 0) return new GameObject(name);
-            return named.Find(o => o.activeInHierarchy);
+            return Engine.Objects.Exists(o => o.name == name) ? Engine.Active(name) : new GameObject(name);
         }
 
         public static GameObject FindWithTag(string tag) => Engine.Objects.Find(o => o.tag == tag && o.activeInHierarchy);
