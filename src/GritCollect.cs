@@ -446,6 +446,10 @@ public class GritCollect : MonoBehaviour
             GameObject.Find("minGlow1").GetComponent<Animator>().enabled = false;
             GameObject.Find("minGlow1").GetComponent<SpriteRenderer>().enabled = false;
             GameObject.Find("backwardb").GetComponent<tk2dButton>().enabled = false;
+            // The loader comes back empty for the second burrow's stones.
+            GameObject.Find("loaderstone").GetComponent<SpriteRenderer>().enabled = false;
+            GameObject.Find("loaderstone2").GetComponent<SpriteRenderer>().enabled = false;
+            GameObject.Find("loaderstone3").GetComponent<SpriteRenderer>().enabled = false;
             iTween.MoveTo(GameObject.Find("miner"), iTween.Hash("X", -10.1f, "easetype", iTween.EaseType.linear, "islocal", true, "time", 2.0f));
             GameObject.Find("grit-loader").GetComponent<Animator>().enabled = true;
             // On the second pass "loadt" is false, so the loader animates the other way as it
@@ -748,8 +752,7 @@ public class GritCollect : MonoBehaviour
             GameObject.Find("Exceptional").GetComponent<AudioSource>().Play();
             GameObject.Find("star3").GetComponent<ParticleSystem>().Play();
             yield return new WaitForSeconds(3.0f);
-            // The second pass reuses the same three stone sprites. They are already shown, so
-            // enabling them again changes nothing visible.
+            // The second pass shows the same three stone sprites again, one for each stone.
             GameObject.Find("loaderstone").GetComponent<SpriteRenderer>().enabled = true;
             GameObject.Find("digger-glow3").GetComponent<Animator>().enabled = true;
             GameObject.Find("digger-glow3").GetComponent<SpriteRenderer>().enabled = true;

@@ -93,7 +93,9 @@ public class IronRodWeldingGritTests
                 Assert.Equal(size, Scale($"burrow{round}").x, 2);
             }
             Do("tap backwardb", "wait 4", "tap dig-backwardb", "wait 2");
-            Do(Times(3, "tap dig-upward", "wait 2", "tap dig-downward", "wait 5.1"));
+            Do("tap dig-upward", "wait 2", "tap dig-downward", "wait 5.1");
+            Assert.True(round == 1 || !Part<SpriteRenderer>("loaderstone2").enabled);
+            Do(Times(2, "tap dig-upward", "wait 2", "tap dig-downward", "wait 5.1"));
             Assert.True(Part<SpriteRenderer>("loaderstone3").enabled);
             Do("wait 3", "tap digforwardb", "wait 2");
         }
