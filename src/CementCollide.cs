@@ -5,7 +5,7 @@ using System;
 
 public class CementCollide : MonoBehaviour {
 	private int count;
-	private int cont;
+	private int slot;
 	public AudioSource[] sounds;
 	// Use this for initialization
 	void Start () {
@@ -26,19 +26,19 @@ public class CementCollide : MonoBehaviour {
 			Destroy (other.gameObject.GetComponent<Drag> ());
 			GameObject.Find ("indicator").GetComponent<SpriteRenderer> ().enabled = false;
 			GameObject.Find ("indicator").GetComponent<Animator> ().enabled = false;
-			int soundss = UnityEngine.Random.Range (0, 8);
+			int soundIndex = UnityEngine.Random.Range (0, 8);
 			// Picks from indices 0 to 7, so sounds needs at least eight entries.
-			sounds [soundss].GetComponent<AudioSource> ().Play ();
+			sounds [soundIndex].GetComponent<AudioSource> ().Play ();
 			GameObject.Find ("star1").GetComponent<ParticleSystem> ().Play ();
 			iTween.ScaleTo (other.gameObject,iTween.Hash("x",1f,"y",1f, "easetype", iTween.EaseType.linear,"time",1f));
 			// Parenting to Tobj makes the bag ride along when the truck drives off.
 			other.gameObject.transform.parent = GameObject.Find("Tobj").transform ;
-			iTween.MoveTo (other.gameObject,iTween.Hash("position", GameObject.Find("R1 ("+cont+")").transform.position , "easetype", iTween.EaseType.linear, "time", 1f));
-			cont++;
-			if (cont < 12) {
+			iTween.MoveTo (other.gameObject,iTween.Hash("position", GameObject.Find("R1 ("+slot+")").transform.position , "easetype", iTween.EaseType.linear, "time", 1f));
+			slot++;
+			if (slot < 12) {
 				// Only the next bag's collider is enabled, so bags are loaded one at a time in
 				// order.
-				GameObject.Find ("cement (" + cont + ")").GetComponent<BoxCollider>().enabled = true;
+				GameObject.Find ("cement (" + slot + ")").GetComponent<BoxCollider>().enabled = true;
 			}
 			// After all twelve, the truck leaves and the Next button bounces into view.
 			if(count == 12){

@@ -10,17 +10,17 @@ public class GritCollect : MonoBehaviour
     public GameObject loaderbutton;
     public GameObject minerbutton;
     public GameObject diggerbutton;
-    int count = 0;
-    int count1 = 0;
+    int minerUpCount = 0;
+    int minerDownCount = 0;
 
-    int digcount1 = 0;
-    int digcount2 = 0;
-    int digcount3 = 0;
-    int digcount4 = 0;
+    int diggerUpCount = 0;
+    int diggerDownCount = 0;
+    int diggerBackCount = 0;
+    int diggerForwardCount = 0;
 
-    int Mcount1 = 0;
+    int minerForwardCount = 0;
     int Mcount2 = 0;
-    int Mcount3 = 0;
+    int minerBackCount = 0;
 
 
 
@@ -68,7 +68,7 @@ public class GritCollect : MonoBehaviour
 
 
     /// <summary>
-    /// Drives the miner forward. Mcount1 counts taps and selects the stage: the first tap moves it
+    /// Drives the miner forward. minerForwardCount counts taps and selects the stage: the first tap moves it
     /// to local x -2.81, and the second (after the digger round) to x 5.1. A third or later tap
     /// matches no stage and does nothing.
     /// </summary>
@@ -76,8 +76,8 @@ public class GritCollect : MonoBehaviour
     {
         // The count rises before any wait, so each tap claims its own stage even if it comes
         // mid-animation.
-        Mcount1++;
-        if (Mcount1 == 1)
+        minerForwardCount++;
+        if (minerForwardCount == 1)
         {
             // The button and its glow are switched off before the wait. This keeps a second tap
             // from starting another run of this stage while the miner is moving.
@@ -96,7 +96,7 @@ public class GritCollect : MonoBehaviour
             GameObject.Find("minerupward").GetComponent<tk2dButton>().enabled = true;
             GameObject.Find("tractor").GetComponent<AudioSource>().Stop();
         }
-        if (Mcount1 == 2)
+        if (minerForwardCount == 2)
         {
             GameObject.Find("minerforw").GetComponent<tk2dButton>().enabled = false;
             GameObject.Find("Glow2").GetComponent<Animator>().enabled = false;
@@ -122,8 +122,8 @@ public class GritCollect : MonoBehaviour
     /// </summary>
     IEnumerator minerUp()
     {
-        count++;
-        if (count == 1)
+        minerUpCount++;
+        if (minerUpCount == 1)
         {
 
             GameObject.Find("machine").GetComponent<AudioSource>().Play();
@@ -146,7 +146,7 @@ public class GritCollect : MonoBehaviour
         }
 
 
-        if (count == 2)
+        if (minerUpCount == 2)
         {
             GameObject.Find("machine").GetComponent<AudioSource>().Play();
             GameObject.Find("Glow3").GetComponent<Animator>().enabled = false;
@@ -167,7 +167,7 @@ public class GritCollect : MonoBehaviour
 
         }
         // Stages 2 and 3 rebind; stages 1, 4, 5 and 6 do not, and only set the bool.
-        if (count == 3)
+        if (minerUpCount == 3)
         {
 
             GameObject.Find("machine").GetComponent<AudioSource>().Play();
@@ -184,7 +184,7 @@ public class GritCollect : MonoBehaviour
             GameObject.Find("minerglow4").GetComponent<Animator>().enabled = true;
             GameObject.Find("minerdownword").GetComponent<tk2dButton>().enabled = true;
         }
-        if (count == 4)
+        if (minerUpCount == 4)
         {
             GameObject.Find("machine").GetComponent<AudioSource>().Play();
             GameObject.Find("Glow3").GetComponent<Animator>().enabled = false;
@@ -202,7 +202,7 @@ public class GritCollect : MonoBehaviour
             GameObject.Find("minerdownword").GetComponent<tk2dButton>().enabled = true;
         }
 
-        if (count == 5)
+        if (minerUpCount == 5)
         {
             GameObject.Find("machine").GetComponent<AudioSource>().Play();
             GameObject.Find("Glow3").GetComponent<Animator>().enabled = false;
@@ -219,7 +219,7 @@ public class GritCollect : MonoBehaviour
             GameObject.Find("minerglow4").GetComponent<Animator>().enabled = true;
             GameObject.Find("minerdownword").GetComponent<tk2dButton>().enabled = true;
         }
-        if (count == 6)
+        if (minerUpCount == 6)
         {
             GameObject.Find("machine").GetComponent<AudioSource>().Play();
             GameObject.Find("Glow3").GetComponent<Animator>().enabled = false;
@@ -246,11 +246,11 @@ public class GritCollect : MonoBehaviour
     /// </summary>
     IEnumerator minerdown()
     {
-        // count1 is separate from minerUp's count. The chain keeps them in step, because each up
-        // unlocks exactly one down.
-        count1++;
+        // minerDownCount is separate from minerUpCount. The chain keeps them in step, because each
+        // up unlocks exactly one down.
+        minerDownCount++;
 
-        if (count1 == 1)
+        if (minerDownCount == 1)
         {
 
             GameObject.Find("minerglow4").GetComponent<SpriteRenderer>().enabled = false;
@@ -283,7 +283,7 @@ public class GritCollect : MonoBehaviour
             GameObject.Find("minerupward").GetComponent<tk2dButton>().enabled = true;
         }
 
-        if (count1 == 2)
+        if (minerDownCount == 2)
         {
 
             GameObject.Find("minerglow4").GetComponent<SpriteRenderer>().enabled = false;
@@ -303,7 +303,7 @@ public class GritCollect : MonoBehaviour
             GameObject.Find("Glow3").GetComponent<SpriteRenderer>().enabled = true;
             GameObject.Find("minerupward").GetComponent<tk2dButton>().enabled = true;
         }
-        if (count1 == 3)
+        if (minerDownCount == 3)
         {
 
             GameObject.Find("minerglow4").GetComponent<SpriteRenderer>().enabled = false;
@@ -319,7 +319,7 @@ public class GritCollect : MonoBehaviour
             yield return new WaitForSeconds(0.5f);
             GameObject.Find("Outstanding").GetComponent<AudioSource>().Play();
             yield return new WaitForSeconds(3.0f);
-            print("count" + count1);
+            print("count" + minerDownCount);
             GameObject.Find("crusher for salt").GetComponent<AudioSource>().Stop();
             // After "burrow1" is full, the chain moves to Miner_Back through "backwardb" instead
             // of raising the arm again.
@@ -329,7 +329,7 @@ public class GritCollect : MonoBehaviour
 
         }
 
-        if (count1 == 4)
+        if (minerDownCount == 4)
         {
 
             GameObject.Find("minerglow4").GetComponent<SpriteRenderer>().enabled = false;
@@ -351,7 +351,7 @@ public class GritCollect : MonoBehaviour
             GameObject.Find("minerupward").GetComponent<tk2dButton>().enabled = true;
         }
 
-        if (count1 == 5)
+        if (minerDownCount == 5)
         {
 
             GameObject.Find("minerglow4").GetComponent<SpriteRenderer>().enabled = false;
@@ -377,7 +377,7 @@ public class GritCollect : MonoBehaviour
             GameObject.Find("minerupward").GetComponent<tk2dButton>().enabled = true;
         }
 
-        if (count1 == 6)
+        if (minerDownCount == 6)
         {
 
             GameObject.Find("minerglow4").GetComponent<SpriteRenderer>().enabled = false;
@@ -414,8 +414,8 @@ public class GritCollect : MonoBehaviour
     /// </summary>
     IEnumerator Miner_Back()
     {
-        Mcount3++;
-        if (Mcount3 == 1)
+        minerBackCount++;
+        if (minerBackCount == 1)
         {
             GameObject.Find("minGlow1").GetComponent<Animator>().enabled = false;
             GameObject.Find("minGlow1").GetComponent<SpriteRenderer>().enabled = false;
@@ -441,7 +441,7 @@ public class GritCollect : MonoBehaviour
             GameObject.Find("dig-backwardb").GetComponent<tk2dButton>().enabled = true;
 
         }
-        if (Mcount3 == 2)
+        if (minerBackCount == 2)
         {
             GameObject.Find("minGlow1").GetComponent<Animator>().enabled = false;
             GameObject.Find("minGlow1").GetComponent<SpriteRenderer>().enabled = false;
@@ -476,9 +476,9 @@ public class GritCollect : MonoBehaviour
     /// </summary>
     IEnumerator Digger_Forward_func()
     {
-        digcount4++;
+        diggerForwardCount++;
 
-        if (digcount4 == 1)
+        if (diggerForwardCount == 1)
         {
             GameObject.Find("digger-glow2").GetComponent<Animator>().enabled = false;
             GameObject.Find("digger-glow2").GetComponent<SpriteRenderer>().enabled = false;
@@ -502,7 +502,7 @@ public class GritCollect : MonoBehaviour
             GameObject.Find("minerforw").GetComponent<tk2dButton>().enabled = true;
         }
 
-        if (digcount4 == 2)
+        if (diggerForwardCount == 2)
         {
             GameObject.Find("digger-glow2").GetComponent<Animator>().enabled = false;
             GameObject.Find("digger-glow2").GetComponent<SpriteRenderer>().enabled = false;
@@ -528,9 +528,9 @@ public class GritCollect : MonoBehaviour
     /// </summary>
     IEnumerator Digger_Back_fun()
     {
-        digcount3++;
+        diggerBackCount++;
 
-        if (digcount3 == 1)
+        if (diggerBackCount == 1)
         {
             GameObject.Find("digger-glow1").GetComponent<Animator>().enabled = false;
             GameObject.Find("digger-glow1").GetComponent<SpriteRenderer>().enabled = false;
@@ -548,7 +548,7 @@ public class GritCollect : MonoBehaviour
             GameObject.Find("digger-glow3").GetComponent<SpriteRenderer>().enabled = true;
             GameObject.Find("dig-upward").GetComponent<tk2dButton>().enabled = true;
         }
-        if (digcount3 == 2)
+        if (diggerBackCount == 2)
         {
 
             GameObject.Find("digger-glow1").GetComponent<Animator>().enabled = false;
@@ -576,9 +576,9 @@ public class GritCollect : MonoBehaviour
     IEnumerator Digger_Up_func()
     {
 
-        digcount1++;
+        diggerUpCount++;
 
-        if (digcount1 == 1)
+        if (diggerUpCount == 1)
         {
             GameObject.Find("digger-glow3").GetComponent<Animator>().enabled = false;
             GameObject.Find("digger-glow3").GetComponent<SpriteRenderer>().enabled = false;
@@ -594,7 +594,7 @@ public class GritCollect : MonoBehaviour
             GameObject.Find("dig-downward").GetComponent<tk2dButton>().enabled = true;
 
         }
-        if (digcount1 == 2)
+        if (diggerUpCount == 2)
         {
             GameObject.Find("digger-glow3").GetComponent<Animator>().enabled = false;
             GameObject.Find("digger-glow3").GetComponent<SpriteRenderer>().enabled = false;
@@ -608,7 +608,7 @@ public class GritCollect : MonoBehaviour
             GameObject.Find("dig-downward").GetComponent<tk2dButton>().enabled = true;
 
         }
-        if (digcount1 == 3)
+        if (diggerUpCount == 3)
         {
             GameObject.Find("digger-glow3").GetComponent<Animator>().enabled = false;
             GameObject.Find("digger-glow3").GetComponent<SpriteRenderer>().enabled = false;
@@ -621,21 +621,7 @@ public class GritCollect : MonoBehaviour
             GameObject.Find("dig-downward").GetComponent<tk2dButton>().enabled = true;
 
         }
-        if (digcount1 == 4)
-        {
-            GameObject.Find("digger-glow3").GetComponent<Animator>().enabled = false;
-            GameObject.Find("digger-glow3").GetComponent<SpriteRenderer>().enabled = false;
-            GameObject.Find("dig-upward").GetComponent<tk2dButton>().enabled = false;
-            GameObject.Find("truck-anim").GetComponent<Animator>().enabled = true;
-            GameObject.Find("truck-anim").GetComponent<Animator>().SetBool("digstone", true);
-
-            yield return new WaitForSeconds(2.0f);
-            GameObject.Find("digger-glow4").GetComponent<Animator>().enabled = true;
-            GameObject.Find("digger-glow4").GetComponent<SpriteRenderer>().enabled = true;
-            GameObject.Find("dig-downward").GetComponent<tk2dButton>().enabled = true;
-
-        }
-        if (digcount1 == 5)
+        if (diggerUpCount == 4)
         {
             GameObject.Find("digger-glow3").GetComponent<Animator>().enabled = false;
             GameObject.Find("digger-glow3").GetComponent<SpriteRenderer>().enabled = false;
@@ -649,7 +635,21 @@ public class GritCollect : MonoBehaviour
             GameObject.Find("dig-downward").GetComponent<tk2dButton>().enabled = true;
 
         }
-        if (digcount1 == 6)
+        if (diggerUpCount == 5)
+        {
+            GameObject.Find("digger-glow3").GetComponent<Animator>().enabled = false;
+            GameObject.Find("digger-glow3").GetComponent<SpriteRenderer>().enabled = false;
+            GameObject.Find("dig-upward").GetComponent<tk2dButton>().enabled = false;
+            GameObject.Find("truck-anim").GetComponent<Animator>().enabled = true;
+            GameObject.Find("truck-anim").GetComponent<Animator>().SetBool("digstone", true);
+
+            yield return new WaitForSeconds(2.0f);
+            GameObject.Find("digger-glow4").GetComponent<Animator>().enabled = true;
+            GameObject.Find("digger-glow4").GetComponent<SpriteRenderer>().enabled = true;
+            GameObject.Find("dig-downward").GetComponent<tk2dButton>().enabled = true;
+
+        }
+        if (diggerUpCount == 6)
         {
             GameObject.Find("digger-glow3").GetComponent<Animator>().enabled = false;
             GameObject.Find("digger-glow3").GetComponent<SpriteRenderer>().enabled = false;
@@ -675,9 +675,9 @@ public class GritCollect : MonoBehaviour
     IEnumerator Digger_down_func()
     {
 
-        digcount2++;
+        diggerDownCount++;
 
-        if (digcount2 == 1)
+        if (diggerDownCount == 1)
         {
             GameObject.Find("digger-glow4").GetComponent<Animator>().enabled = false;
             GameObject.Find("digger-glow4").GetComponent<SpriteRenderer>().enabled = false;
@@ -698,7 +698,7 @@ public class GritCollect : MonoBehaviour
             GameObject.Find("dig-upward").GetComponent<tk2dButton>().enabled = true;
 
         }
-        if (digcount2 == 2)
+        if (diggerDownCount == 2)
         {
             GameObject.Find("digger-glow4").GetComponent<Animator>().enabled = false;
             GameObject.Find("digger-glow4").GetComponent<SpriteRenderer>().enabled = false;
@@ -714,7 +714,7 @@ public class GritCollect : MonoBehaviour
             GameObject.Find("digger-glow3").GetComponent<SpriteRenderer>().enabled = true;
             GameObject.Find("dig-upward").GetComponent<tk2dButton>().enabled = true;
         }
-        if (digcount2 == 3)
+        if (diggerDownCount == 3)
         {
             GameObject.Find("digger-glow4").GetComponent<Animator>().enabled = false;
             GameObject.Find("digger-glow4").GetComponent<SpriteRenderer>().enabled = false;
@@ -741,7 +741,7 @@ public class GritCollect : MonoBehaviour
             GameObject.Find("digger-glow2").GetComponent<SpriteRenderer>().enabled = true;
             GameObject.Find("digforwardb").GetComponent<tk2dButton>().enabled = true;
         }
-        if (digcount2 == 4)
+        if (diggerDownCount == 4)
         {
             GameObject.Find("digger-glow4").GetComponent<Animator>().enabled = false;
             GameObject.Find("digger-glow4").GetComponent<SpriteRenderer>().enabled = false;
@@ -759,7 +759,7 @@ public class GritCollect : MonoBehaviour
             GameObject.Find("dig-upward").GetComponent<tk2dButton>().enabled = true;
 
         }
-        if (digcount2 == 5)
+        if (diggerDownCount == 5)
         {
             GameObject.Find("digger-glow4").GetComponent<Animator>().enabled = false;
             GameObject.Find("digger-glow4").GetComponent<SpriteRenderer>().enabled = false;
@@ -776,7 +776,7 @@ public class GritCollect : MonoBehaviour
             GameObject.Find("dig-upward").GetComponent<tk2dButton>().enabled = true;
 
         }
-        if (digcount2 == 6)
+        if (diggerDownCount == 6)
         {
             GameObject.Find("digger-glow4").GetComponent<Animator>().enabled = false;
             GameObject.Find("digger-glow4").GetComponent<SpriteRenderer>().enabled = false;

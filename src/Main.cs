@@ -30,18 +30,18 @@ public class Main : MonoBehaviour
     public GameObject hidebridge;
 
     /// <summary>
-    /// count through count7 record how many times each coroutine has run, and that number picks the
+    /// Each counter records how many times its coroutine has run, and that number picks the
     /// branch to play. They start at 0 and are never reset, so each branch plays at most once per
     /// scene load. A press past the last handled value only increments the counter and does nothing
     /// else.
     /// </summary>
-    int count;
-    int count2;
-    int count3;
-    int count4;
-    int count5;
-    int count6;
-    int count7;
+    int minerUpCount;
+    int mixDownCount;
+    int mixGoCount;
+    int mixComeCount;
+    int forwardCount;
+    int upCount;
+    int downCount;
 
 
     /// <summary>
@@ -110,12 +110,12 @@ public class Main : MonoBehaviour
 
 
     /// <summary>
-    /// count6 1 spreads the sand. count6 2 only raises the arm and then hands off to forwardb.
+    /// upCount 1 spreads the sand. upCount 2 only raises the arm and then hands off to forwardb.
     /// </summary>
     IEnumerator Up_func()
     {
-        count6++;
-        if (count6 == 1)
+        upCount++;
+        if (upCount == 1)
         {
             GameObject.Find("mGlow3").GetComponent<Animator>().enabled = false;
             GameObject.Find("mGlow3").GetComponent<SpriteRenderer>().enabled = false;
@@ -147,7 +147,7 @@ public class Main : MonoBehaviour
             GameObject.Find("mGlow4").GetComponent<SpriteRenderer>().enabled = true;
             GameObject.Find("downword").GetComponent<tk2dButton>().enabled = true;
         }
-        if (count6 == 2)
+        if (upCount == 2)
         {
             GameObject.Find("mGlow3").GetComponent<Animator>().enabled = false;
             GameObject.Find("mGlow3").GetComponent<SpriteRenderer>().enabled = false;
@@ -167,13 +167,13 @@ public class Main : MonoBehaviour
 
 
     /// <summary>
-    /// Both branches are identical. count7 only counts presses, and either press leads on to
+    /// Both branches are identical. downCount only counts presses, and either press leads on to
     /// forwardb.
     /// </summary>
     IEnumerator Down_func()
     {
-        count7++;
-        if (count7 == 1)
+        downCount++;
+        if (downCount == 1)
         {
             GameObject.Find("mGlow4").GetComponent<Animator>().enabled = false;
             GameObject.Find("mGlow4").GetComponent<SpriteRenderer>().enabled = false;
@@ -190,7 +190,7 @@ public class Main : MonoBehaviour
             GameObject.Find("forwardb").GetComponent<tk2dButton>().enabled = true;
 
         }
-        if (count7 == 2)
+        if (downCount == 2)
         {
             GameObject.Find("mGlow4").GetComponent<Animator>().enabled = false;
             GameObject.Find("mGlow4").GetComponent<SpriteRenderer>().enabled = false;
@@ -209,14 +209,14 @@ public class Main : MonoBehaviour
 
 
     /// <summary>
-    /// count5 picks where the loader goes: 1 to x 28.57 and then hand-off to the miner, 2 back to
+    /// forwardCount picks where the loader goes: 1 to x 28.57 and then hand-off to the miner, 2 back to
     /// 4.17, 3 a 20 s carry of stones to 21.34, 4 exit to 31.43 and hand-off to the bulldozer.
     /// </summary>
     IEnumerator Forw_func()
     {
 
-        count5++;
-        if (count5 == 1)
+        forwardCount++;
+        if (forwardCount == 1)
         {
             
             GameObject.Find("mix-glow-for").GetComponent<Animator>().enabled = false;
@@ -240,7 +240,7 @@ public class Main : MonoBehaviour
             GameObject.Find("Glow2").GetComponent<SpriteRenderer>().enabled = true;
             GameObject.Find("minerforw").GetComponent<tk2dButton>().enabled = true;
         }
-        if (count5 == 2)
+        if (forwardCount == 2)
         {
             GameObject.Find("mix-glow-for").GetComponent<Animator>().enabled = false;
             GameObject.Find("mix-glow-for").GetComponent<SpriteRenderer>().enabled = false;
@@ -257,7 +257,7 @@ public class Main : MonoBehaviour
             GameObject.Find("upward").GetComponent<tk2dButton>().enabled = true;
         }
 
-        if (count5 == 3)
+        if (forwardCount == 3)
         {
             GameObject.Find("mix-glow-for").GetComponent<Animator>().enabled = false;
             GameObject.Find("mix-glow-for").GetComponent<SpriteRenderer>().enabled = false;
@@ -282,7 +282,7 @@ public class Main : MonoBehaviour
             GameObject.Find("downword").GetComponent<tk2dButton>().enabled = true;
         }
 
-        if (count5 == 4)
+        if (forwardCount == 4)
         {
             GameObject.Find("mix-glow-for").GetComponent<Animator>().enabled = false;
             GameObject.Find("mix-glow-for").GetComponent<SpriteRenderer>().enabled = false;
@@ -359,13 +359,13 @@ public class Main : MonoBehaviour
 
 
     /// <summary>
-    /// count 1 digs with the min flag set on the Loader animator, then backs the miner to -0.63 and
-    /// re-offers the same button. count 2 digs again with min cleared and hands off to backwardb.
+    /// minerUpCount 1 digs with the min flag set on the Loader animator, then backs the miner to -0.63 and
+    /// re-offers the same button. minerUpCount 2 digs again with min cleared and hands off to backwardb.
     /// </summary>
     IEnumerator miner_Up()
     {
-        count++;
-        if (count == 1)
+        minerUpCount++;
+        if (minerUpCount == 1)
         {
             GameObject.Find("Glow3").GetComponent<Animator>().enabled = false;
             GameObject.Find("Glow3").GetComponent<SpriteRenderer>().enabled = false;
@@ -397,7 +397,7 @@ public class Main : MonoBehaviour
             GameObject.Find("minerupward").GetComponent<tk2dButton>().enabled = true;
         }
 
-        if (count == 2)
+        if (minerUpCount == 2)
         {
             GameObject.Find("Glow3").GetComponent<Animator>().enabled = false;
             GameObject.Find("Glow3").GetComponent<SpriteRenderer>().enabled = false;
@@ -458,8 +458,8 @@ public class Main : MonoBehaviour
 
     IEnumerator mix_come()
     {
-        count4++;
-        if (count4 == 1)
+        mixComeCount++;
+        if (mixComeCount == 1)
         {
             GameObject.Find("mixglow2").GetComponent<Animator>().enabled = false;
             GameObject.Find("mixglow2").GetComponent<SpriteRenderer>().enabled = false;
@@ -479,7 +479,7 @@ public class Main : MonoBehaviour
             GameObject.Find("mixglow4").GetComponent<SpriteRenderer>().enabled = true;
             GameObject.Find("mixdown").GetComponent<tk2dButton>().enabled = true;
         }
-        if (count4 == 2)
+        if (mixComeCount == 2)
         {
             GameObject.Find("mixglow2").GetComponent<Animator>().enabled = false;
             GameObject.Find("mixglow2").GetComponent<SpriteRenderer>().enabled = false;
@@ -499,7 +499,7 @@ public class Main : MonoBehaviour
             GameObject.Find("mixglow1").GetComponent<SpriteRenderer>().enabled = true;
             GameObject.Find("mixforw").GetComponent<tk2dButton>().enabled = true;
         }
-        if (count4 == 3)
+        if (mixComeCount == 3)
         {
             GameObject.Find("mixglow2").GetComponent<Animator>().enabled = false;
             GameObject.Find("mixglow2").GetComponent<SpriteRenderer>().enabled = false;
@@ -534,8 +534,8 @@ public class Main : MonoBehaviour
     IEnumerator mix_down()
     {
 
-        count2++;
-        if (count2 == 1)
+        mixDownCount++;
+        if (mixDownCount == 1)
         {
             GameObject.Find("mixglow4").GetComponent<Animator>().enabled = false;
             GameObject.Find("mixglow4").GetComponent<SpriteRenderer>().enabled = false;
@@ -552,7 +552,7 @@ public class Main : MonoBehaviour
             GameObject.Find("mixglow1").GetComponent<SpriteRenderer>().enabled = true;
             GameObject.Find("mixforw").GetComponent<tk2dButton>().enabled = true;
         }
-        if (count2 == 2)
+        if (mixDownCount == 2)
         {
             GameObject.Find("mixglow4").GetComponent<Animator>().enabled = false;
             GameObject.Find("mixglow4").GetComponent<SpriteRenderer>().enabled = false;
@@ -569,7 +569,7 @@ public class Main : MonoBehaviour
             GameObject.Find("mixforw").GetComponent<tk2dButton>().enabled = true;
         }
 
-        if (count2 == 3)
+        if (mixDownCount == 3)
         {
             GameObject.Find("mixglow4").GetComponent<Animator>().enabled = false;
             GameObject.Find("mixglow4").GetComponent<SpriteRenderer>().enabled = false;
@@ -589,13 +589,13 @@ public class Main : MonoBehaviour
 
 
     /// <summary>
-    /// count3 moves the mixer in stages along x: 24.81, then 28.65, then 41.89 and 42.45. Step 4
+    /// mixGoCount moves the mixer in stages along x: 24.81, then 28.65, then 41.89 and 42.45. Step 4
     /// gives control back to the loader, and step 5 finishes the road and shows the bridge.
     /// </summary>
     IEnumerator mix_go()
     {
-        count3++;
-        if (count3 == 1)
+        mixGoCount++;
+        if (mixGoCount == 1)
         {
             GameObject.Find("mixglow1").GetComponent<Animator>().enabled = false;
             GameObject.Find("mixglow1").GetComponent<SpriteRenderer>().enabled = false;
@@ -612,7 +612,7 @@ public class Main : MonoBehaviour
             GameObject.Find("mixdown").GetComponent<tk2dButton>().enabled = true;
             GameObject.Find("crane").GetComponent<AudioSource>().Stop();
         }
-        if (count3 == 2)
+        if (mixGoCount == 2)
         {
             GameObject.Find("mixglow1").GetComponent<Animator>().enabled = false;
             GameObject.Find("mixglow1").GetComponent<SpriteRenderer>().enabled = false;
@@ -628,7 +628,7 @@ public class Main : MonoBehaviour
             GameObject.Find("mixdown").GetComponent<tk2dButton>().enabled = true;
         }
 
-        if (count3 == 3)
+        if (mixGoCount == 3)
         {
             GameObject.Find("mixglow1").GetComponent<Animator>().enabled = false;
             GameObject.Find("mixglow1").GetComponent<SpriteRenderer>().enabled = false;
@@ -651,7 +651,7 @@ public class Main : MonoBehaviour
 
         }
 
-        if (count3 == 4)
+        if (mixGoCount == 4)
         {
             GameObject.Find("mixglow1").GetComponent<Animator>().enabled = false;
             GameObject.Find("mixglow1").GetComponent<SpriteRenderer>().enabled = false;
@@ -675,7 +675,7 @@ public class Main : MonoBehaviour
 
         }
 
-        if (count3 == 5)
+        if (mixGoCount == 5)
         {
             GameObject.Find("mixglow1").GetComponent<Animator>().enabled = false;
             GameObject.Find("mixglow1").GetComponent<SpriteRenderer>().enabled = false;

@@ -13,7 +13,7 @@ public class Mixture : MonoBehaviour {
 	/// Counts pump presses, paired with the pour counter in mixCol. Only values 1 to 3 have an
 	/// effect.
 	/// </summary>
-	int pu;
+	int pumpCount;
 	public GameObject loader_button,mixer_button;
 	// Use this for initialization
 	void Start () {
@@ -210,8 +210,8 @@ public class Mixture : MonoBehaviour {
 		// This runs on every press, so the mixer can accept the bucket again after mixCol disabled
 		// it.
 		GameObject.Find ("mixer").GetComponent<BoxCollider>().enabled =true;
-		pu = pu + 1;
-		if(pu == 1)
+		pumpCount = pumpCount + 1;
+		if(pumpCount == 1)
 				{
 		
 		
@@ -240,7 +240,7 @@ public class Mixture : MonoBehaviour {
 		GameObject.Find ("mixer-indi").GetComponent<Animator>().enabled = true;
 		
 				}
-		if(pu == 2)
+		if(pumpCount == 2)
 				{
 		
 		
@@ -269,7 +269,7 @@ public class Mixture : MonoBehaviour {
 		// previous pour. The first fill relies on Drag being present from the start.
 		GameObject.Find ("Baltic").AddComponent<Drag>();
 				}
-		if(pu == 3)
+		if(pumpCount == 3)
 				{
 		GameObject.Find ("pump-part").GetComponent<tk2dButton>().enabled =false;	
 		GameObject.Find ("pump-indi").GetComponent<SpriteRenderer>().enabled =false;

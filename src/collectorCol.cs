@@ -6,18 +6,18 @@ public class collectorCol : MonoBehaviour {
 	/// Counts sand scoops taken. Only values 1 to 3 do anything; a fourth sand contact adds to the
 	/// count and changes nothing.
 	/// </summary>
-	int count1;
+	int sandCount;
 	/// <summary>
 	/// Counts deliveries to the mixer across both materials: 1 to 3 are the sand loads and 4 to 6
 	/// the cement loads. The cement branches read this same counter, so the order sand, sand, sand,
 	/// cement, cement, cement is fixed.
 	/// </summary>
-	int countm;
+	int deliveryCount;
 	/// <summary>
 	/// Counts cement scoops taken. Only values 1 to 3 act, and they rely on the cement collider
 	/// being enabled only after the third sand delivery.
 	/// </summary>
-	int count3;
+	int cementCount;
 
 	// Use this for initialization
 	void Start () {
@@ -39,8 +39,8 @@ public class collectorCol : MonoBehaviour {
 		// Renaming "collect-col" in the scene silently turns the whole step off.
 		if(gameObject.transform.name == "collect-col" && other.gameObject.transform.name == "sand"){
 
-				count1 = count1 + 1;
-				if(count1 == 1){
+				sandCount = sandCount + 1;
+				if(sandCount == 1){
 					GameObject.Find("collector-indi").GetComponent<SpriteRenderer>().enabled = false;
 					GameObject.Find("collector-indi").GetComponent<Animator>().enabled = false;
 					// The sand pile's collider is turned off so a scoop already carrying a load
@@ -53,12 +53,12 @@ public class collectorCol : MonoBehaviour {
 					iTween.ScaleTo(GameObject.Find("sand"), iTween.Hash("x",0.5f, "y",0.5f, "easetype", iTween.EaseType.linear, "time", 1f));
 					GameObject.Find("sparcle-3").GetComponent<AudioSource>().Play();
 					// The mixer collider is turned on only while a load is carried, so touching
-					// the mixer with an empty scoop does not add to countm.
+					// the mixer with an empty scoop does not add to deliveryCount.
 					GameObject.Find("mixer").GetComponent<BoxCollider>().enabled = true;
 					GameObject.Find("mixer-indi").GetComponent<SpriteRenderer>().enabled = true;
 					GameObject.Find("mixer-indi").GetComponent<Animator>().enabled = true;
 				}
-				if(count1 == 2){
+				if(sandCount == 2){
 					GameObject.Find("collector-indi").GetComponent<SpriteRenderer>().enabled = false;
 					GameObject.Find("collector-indi").GetComponent<Animator>().enabled = false;
 					other.gameObject.GetComponent<BoxCollider>().enabled = false;
@@ -70,7 +70,7 @@ public class collectorCol : MonoBehaviour {
 					GameObject.Find("mixer-indi").GetComponent<Animator>().enabled = true;
 
 				}
-				if(count1 == 3){
+				if(sandCount == 3){
 					GameObject.Find("collector-indi").GetComponent<SpriteRenderer>().enabled = false;
 					GameObject.Find("collector-indi").GetComponent<Animator>().enabled = false;
 					other.gameObject.GetComponent<BoxCollider>().enabled = false;  
@@ -90,15 +90,15 @@ public class collectorCol : MonoBehaviour {
 		// added back.
 		if(gameObject.transform.name == "collect-col" && other.gameObject.transform.name == "mixer"){
 
-			countm = countm + 1;
+			deliveryCount = deliveryCount + 1;
 
-			if(countm == 1){
+			if(deliveryCount == 1){
 				iTween.MoveTo(GameObject.Find ("collector"),iTween.Hash("x",10.45f,"y",1.85f, "easetype", iTween.EaseType.linear, "time", 0.5f, "islocal", true));
 				// Drag is destroyed here and added again afterwards instead of being disabled, so
 				// any state Drag holds starts over with each load.
 				Destroy(GameObject.Find("collector").GetComponent<Drag>());
 				// Turning the mixer collider off before the first wait keeps repeated contacts
-				// during the animation from raising countm more than once per load.
+				// during the animation from raising deliveryCount more than once per load.
 				other.gameObject.GetComponent<BoxCollider>().enabled = false;
 				GameObject.Find("mixer-indi").GetComponent<SpriteRenderer>().enabled = false;
 				GameObject.Find("mixer-indi").GetComponent<Animator>().enabled = false;
@@ -116,7 +116,7 @@ public class collectorCol : MonoBehaviour {
 				GameObject.Find("sand").GetComponent<BoxCollider>().enabled = true;
 			}
 
-			if(countm == 2){
+			if(deliveryCount == 2){
 				iTween.MoveTo(GameObject.Find ("collector"),iTween.Hash("x",10.45f,"y",1.85f, "easetype", iTween.EaseType.linear, "time", 0.5f, "islocal", true));
 				Destroy(GameObject.Find("collector").GetComponent<Drag>());
 				other.gameObject.GetComponent<BoxCollider>().enabled = false;
@@ -132,7 +132,7 @@ public class collectorCol : MonoBehaviour {
 				GameObject.Find("collector-indi").GetComponent<Animator>().enabled = true;
 				GameObject.Find("sand").GetComponent<BoxCollider>().enabled = true;
 			}
-			if(countm == 3){
+			if(deliveryCount == 3){
 				iTween.MoveTo(GameObject.Find ("collector"),iTween.Hash("x",10.45f,"y",1.85f, "easetype", iTween.EaseType.linear, "time", 0.5f, "islocal", true));
 				Destroy(GameObject.Find("collector").GetComponent<Drag>());
 				other.gameObject.GetComponent<BoxCollider>().enabled = false;
@@ -155,7 +155,7 @@ public class collectorCol : MonoBehaviour {
 				GameObject.Find("cement").GetComponent<BoxCollider>().enabled = true;
 
 			}
-			if(countm == 4){
+			if(deliveryCount == 4){
 				iTween.MoveTo(GameObject.Find ("collector"),iTween.Hash("x",10.45f,"y",1.85f, "easetype", iTween.EaseType.linear, "time", 0.5f, "islocal", true));
 				Destroy(GameObject.Find("collector").GetComponent<Drag>());
 				other.gameObject.GetComponent<BoxCollider>().enabled = false;
@@ -175,7 +175,7 @@ public class collectorCol : MonoBehaviour {
 				yield return new WaitForSeconds(1f);
 				GameObject.Find("cement").GetComponent<BoxCollider>().enabled = true;
 			}
-			if(countm == 5){
+			if(deliveryCount == 5){
 				iTween.MoveTo(GameObject.Find ("collector"),iTween.Hash("x",10.45f,"y",1.85f, "easetype", iTween.EaseType.linear, "time", 0.5f, "islocal", true));
 				Destroy(GameObject.Find("collector").GetComponent<Drag>());
 				other.gameObject.GetComponent<BoxCollider>().enabled = false;
@@ -193,7 +193,7 @@ public class collectorCol : MonoBehaviour {
 				yield return new WaitForSeconds(1f);
 				GameObject.Find("cement").GetComponent<BoxCollider>().enabled = true;
 			}
-			if(countm == 6){
+			if(deliveryCount == 6){
 				iTween.MoveTo(GameObject.Find ("collector"),iTween.Hash("x",10.45f,"y",1.85f, "easetype", iTween.EaseType.linear, "time", 0.5f, "islocal", true));
 				Destroy(GameObject.Find("collector").GetComponent<Drag>());
 				other.gameObject.GetComponent<BoxCollider>().enabled = false;
@@ -236,8 +236,8 @@ public class collectorCol : MonoBehaviour {
 
 		if(gameObject.transform.name == "collect-col" && other.gameObject.transform.name == "cement"){
 
-			count3 = count3 + 1;
-			if(count3 == 1){
+			cementCount = cementCount + 1;
+			if(cementCount == 1){
 				GameObject.Find("mixer-indi2").GetComponent<SpriteRenderer>().enabled = false;
 				GameObject.Find("mixer-indi2").GetComponent<Animator>().enabled = false;
 				// As with sand, the cement collider stays off until the matching delivery turns it
@@ -251,7 +251,7 @@ public class collectorCol : MonoBehaviour {
 				GameObject.Find("mixer-indi").GetComponent<SpriteRenderer>().enabled = true;
 				GameObject.Find("mixer-indi").GetComponent<Animator>().enabled = true;
 			}
-			if(count3 == 2){
+			if(cementCount == 2){
 				GameObject.Find("mixer-indi2").GetComponent<SpriteRenderer>().enabled = false;
 				GameObject.Find("mixer-indi2").GetComponent<Animator>().enabled = false;
 				other.gameObject.GetComponent<BoxCollider>().enabled = false;
@@ -263,7 +263,7 @@ public class collectorCol : MonoBehaviour {
 				GameObject.Find("mixer-indi").GetComponent<Animator>().enabled = true;
 
 			}
-			if(count3 == 3){
+			if(cementCount == 3){
 				GameObject.Find("mixer-indi2").GetComponent<SpriteRenderer>().enabled = false;
 				GameObject.Find("mixer-indi2").GetComponent<Animator>().enabled = false;
 				other.gameObject.GetComponent<BoxCollider>().enabled = false;  

@@ -10,7 +10,7 @@ public class mixCol : MonoBehaviour {
 	/// Counts how many times the bucket has reached the mixer. The counter only ever grows, so each
 	/// value from 1 to 3 runs once, and any later entry does nothing.
 	/// </summary>
-	int cont = 0;
+	int pourCount = 0;
 	// Use this for initialization
 	void Start () {
 	
@@ -37,8 +37,8 @@ public class mixCol : MonoBehaviour {
 				// The count is raised before the branches and before any wait. An entry that
 				// overlaps a running pour therefore lands on the next step instead of repeating
 				// the current one.
-				cont = cont + 1;
-				if(cont == 1)
+				pourCount = pourCount + 1;
+				if(pourCount == 1)
 				{
 					print ("Balti-3");
 					// The Drag component is removed so the player cannot move the bucket while it
@@ -79,7 +79,7 @@ public class mixCol : MonoBehaviour {
 					GameObject.Find ("pump-indi").GetComponent<Animator>().enabled = true;
 				
 				}
-			if(cont == 2)
+			if(pourCount == 2)
 				{
 					
 					Destroy(gameObject.GetComponent<Drag>());
@@ -108,7 +108,7 @@ public class mixCol : MonoBehaviour {
 					GameObject.Find ("pump-indi").GetComponent<Animator>().enabled = true;
 					
 				}
-		if(cont == 3)
+		if(pourCount == 3)
 				{
 					
 					Destroy(gameObject.GetComponent<Drag>());

@@ -32,19 +32,18 @@ public class sandcollect : MonoBehaviour {
 
 
 	/// <summary>
-	/// count3 is loaderforward's stage, count4 is Digforward's, count is digging's and count2 is
-	/// digdownward's. They start at zero and are only reset when the scene reloads.
+	/// Each counter is the stage of the coroutine it is named after. They start at zero and are only reset when the scene reloads.
 	/// </summary>
-	int count3,count,count2,count4;
+	int loaderForwardCount,diggingCount,digDownwardCount,digForwardCount;
 	IEnumerator loaderforward(){
 
 
 
 		// Only the first two calls do anything. The loader moves to local x 5.11 and then to
 		// 14.58.
-		count3 = count3 + 1;
+		loaderForwardCount = loaderForwardCount + 1;
 
-		if (count3 == 1) {
+		if (loaderForwardCount == 1) {
 		
 
 
@@ -90,7 +89,7 @@ public class sandcollect : MonoBehaviour {
 
 		}
 
-		if (count3 == 2) {
+		if (loaderForwardCount == 2) {
 
 			GameObject.Find ("truck moving").GetComponent<AudioSource> ().Play ();
 
@@ -136,9 +135,9 @@ public class sandcollect : MonoBehaviour {
 
 		// Only the first two calls do anything. The digger moves to local (-3.39, -1.09) and then
 		// to (6.13, -1.09).
-		count4 = count4 + 1;
+		digForwardCount = digForwardCount + 1;
 
-		if (count4 == 1) {
+		if (digForwardCount == 1) {
 
 			GameObject.Find ("truck moving").GetComponent<AudioSource> ().Play ();
 
@@ -175,7 +174,7 @@ public class sandcollect : MonoBehaviour {
 		}		
 		
 
-		if (count4 == 2) {
+		if (digForwardCount == 2) {
 
 			GameObject.Find ("truck moving").GetComponent<AudioSource> ().Play ();
 			GameObject.Find ("Glow2").GetComponent<SpriteRenderer> ().enabled = false;
@@ -211,11 +210,11 @@ public class sandcollect : MonoBehaviour {
 		// Each call moves one stage further along the dig sequence. Stages 1 to 3 raise burrow and
 		// stages 4 to 6 raise burrow2, with y scales 0.4, 0.8 and 1. A call after the sixth does
 		// nothing.
-		count = count + 1;
+		diggingCount = diggingCount + 1;
 
 		// Within each stage, the dig prompt and the down button are turned off first. This means
 		// the player cannot start the same stage twice while it is still running.
-		if (count == 1) {
+		if (diggingCount == 1) {
 
 			GameObject.Find ("digGlow4").GetComponent<SpriteRenderer> ().enabled = false;
 			GameObject.Find ("digGlow4").GetComponent<Animator> ().enabled = false;
@@ -251,7 +250,7 @@ public class sandcollect : MonoBehaviour {
 		
 
 
-		if (count == 2) {
+		if (diggingCount == 2) {
 
 
 			GameObject.Find ("digGlow4").GetComponent<SpriteRenderer> ().enabled = false;
@@ -290,7 +289,7 @@ public class sandcollect : MonoBehaviour {
 
 
 		
-		if (count == 3) {
+		if (diggingCount == 3) {
 
 			GameObject.Find ("digGlow4").GetComponent<SpriteRenderer> ().enabled = false;
 			GameObject.Find ("digGlow4").GetComponent<Animator> ().enabled = false;
@@ -324,7 +323,7 @@ public class sandcollect : MonoBehaviour {
 
 
 		
-		if (count == 4) {
+		if (diggingCount == 4) {
 
 
 			GameObject.Find ("digGlow4").GetComponent<SpriteRenderer> ().enabled = false;
@@ -360,7 +359,7 @@ public class sandcollect : MonoBehaviour {
 
 
 		
-		if (count == 5) {
+		if (diggingCount == 5) {
 
 			GameObject.Find ("digGlow4").GetComponent<SpriteRenderer> ().enabled = false;
 			GameObject.Find ("digGlow4").GetComponent<Animator> ().enabled = false;
@@ -394,7 +393,7 @@ public class sandcollect : MonoBehaviour {
 
 
 		
-		if (count == 6) {
+		if (diggingCount == 6) {
 
 			GameObject.Find ("digGlow4").GetComponent<SpriteRenderer> ().enabled = false;
 			GameObject.Find ("digGlow4").GetComponent<Animator> ().enabled = false;
@@ -434,9 +433,9 @@ public class sandcollect : MonoBehaviour {
 		// Each call moves one stage further along the fill sequence. Stages 1 to 3 fill loadersand
 		// and stages 4 to 6 fill loadersand2, with y scales 0.5, 0.8 and 1. A call after the sixth
 		// does nothing, because no branch matches.
-		count2 = count2 + 1;
+		digDownwardCount = digDownwardCount + 1;
 
-		if (count2 == 1) {
+		if (digDownwardCount == 1) {
 		
 
 			GameObject.Find ("Glow3").GetComponent<Animator> ().enabled = false;
@@ -472,7 +471,7 @@ public class sandcollect : MonoBehaviour {
 		}
 
 
-		if (count2 == 2) {
+		if (digDownwardCount == 2) {
 
 			GameObject.Find ("Glow3").GetComponent<Animator> ().enabled = false;
 
@@ -505,7 +504,7 @@ public class sandcollect : MonoBehaviour {
 		// The third fill completes the first loader load. The camera pans to local x 9.57 and
 		// control goes back to the loader buttons, so the loader can move on to its second
 		// position.
-		if (count2 == 3) {
+		if (digDownwardCount == 3) {
 			
 			GameObject.Find ("Glow3").GetComponent<Animator> ().enabled = false;
 			
@@ -551,7 +550,7 @@ public class sandcollect : MonoBehaviour {
 			
 		}
 
-		if (count2 == 4) {
+		if (digDownwardCount == 4) {
 
 			GameObject.Find ("Glow3").GetComponent<Animator> ().enabled = false;
 			
@@ -581,7 +580,7 @@ public class sandcollect : MonoBehaviour {
 		}
 
 
-		if (count2 == 5) {
+		if (digDownwardCount == 5) {
 			
 			GameObject.Find ("Glow3").GetComponent<Animator> ().enabled = false;
 			
@@ -612,7 +611,7 @@ public class sandcollect : MonoBehaviour {
 
 		// The sixth fill ends the level. The loader drives off to x 18.51 and the Next button
 		// bounces into view at (13.63, 3.16).
-		if (count2 == 6) {
+		if (digDownwardCount == 6) {
 			
 			GameObject.Find ("Glow3").GetComponent<Animator> ().enabled = false;
 			

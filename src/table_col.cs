@@ -30,9 +30,9 @@ public class table_col : MonoBehaviour {
 		{
 			// The upper bound of Random.Range for ints is exclusive, so this picks 0..2. sounds
 			// needs at least three entries or the index fails.
-			int soundss = Random.Range(0, 3);
+			int soundIndex = Random.Range(0, 3);
 			// A praise sound plays on every trigger entry, including objects that are not sheets.
-			sounds[soundss].GetComponent<AudioSource>().Play();
+			sounds[soundIndex].GetComponent<AudioSource>().Play();
 			if (other.gameObject.transform.tag == "w1")
 			{
 				GameObject.Find("indi-10").GetComponent<SpriteRenderer>().enabled = false;
