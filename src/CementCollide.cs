@@ -20,7 +20,7 @@ public class CementCollide : MonoBehaviour {
 	/// Counts loaded bags; each bag drops into the next slot "R1 (n)" on the truck.
 	/// </summary>
 	public IEnumerator OnTriggerEnter (Collider other){
-		if (gameObject.transform.name == "truck1" && other.gameObject.transform.gameObject.tag == "cmnt") {
+		if (gameObject.transform.name == "truck1" && other.gameObject.tag == "cmnt") {
 			count++;
 			print (count + "count");
 			Destroy (other.gameObject.GetComponent<Drag> ());

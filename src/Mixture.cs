@@ -18,8 +18,7 @@ public class Mixture : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		
-		// Shows a banner ad at position value 4 of the ad helper's position enum.
-		DorbeVan.ShowAddBanner ((DorbeVan.TeldetixAdPostion)4);
+		DorbeVan.ShowAddBanner (DorbeVan.TeldetixAdPostion.Center);
 	
 		// Only the first hint and the backward button start active. Every other step is unlocked
 		// from within the chain.

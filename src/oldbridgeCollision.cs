@@ -2,10 +2,6 @@ using UnityEngine;
 using System.Collections;
 
 public class oldbridgeCollision : MonoBehaviour {
-    public oldbridgeCollision()
-    {
-
-    }
 	// Use this for initialization
 	void Start () {
 
