@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using System.Timers;
 
 /// <summary>
 /// Runs the scene's opening and the truck stage that follows the cuts. The tk2d buttons are
