@@ -207,8 +207,8 @@ public class Main : MonoBehaviour
 
 
     /// <summary>
-    /// forwardCount picks where the loader goes: 1 to x 28.57 and then hand-off to the miner, 2 back to
-    /// 4.17, 3 a 20 s carry of stones to 21.34, 4 exit to 31.43 and hand-off to the bulldozer.
+    /// forwardCount picks where the loader goes: 1 to x 28.57 and then hand-off to the miner, 2 back
+    /// to 4.17, 3 a 20 s carry of stones to 21.34, 4 exit to 31.43 and hand-off to the bulldozer.
     /// </summary>
     IEnumerator Forw_func()
     {
@@ -357,8 +357,9 @@ public class Main : MonoBehaviour
 
 
     /// <summary>
-    /// minerUpCount 1 digs with the min flag set on the Loader animator, then backs the miner to -0.63 and
-    /// re-offers the same button. minerUpCount 2 digs again with min cleared and hands off to backwardb.
+    /// minerUpCount 1 digs with the min flag set on the Loader animator, then backs the miner to
+    /// -0.63 and re-offers the same button. minerUpCount 2 digs again with min cleared and hands off
+    /// to backwardb.
     /// </summary>
     IEnumerator miner_Up()
     {

@@ -32,7 +32,8 @@ public class sandcollect : MonoBehaviour {
 
 
 	/// <summary>
-	/// Each counter is the stage of the coroutine it is named after. They start at zero and are only reset when the scene reloads.
+	/// Each counter is the stage of the coroutine it is named after. They start at zero and are only
+	/// reset when the scene reloads.
 	/// </summary>
 	int loaderForwardCount,diggingCount,digDownwardCount,digForwardCount;
 	IEnumerator loaderforward(){
